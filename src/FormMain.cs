@@ -9,10 +9,10 @@ namespace LSTester
     {
         /// <summary>
         /// Selects which device call a click on Execute runs. The radio handlers set it to 1
-        /// through 9. Any other value matches no case, so the label keeps "Ejecutando" and no call
-        /// is made.
+        /// through 9; it starts at 1 because Open is the radio button checked at the start. Any
+        /// other value matches no case, so the label keeps "Ejecutando" and no call is made.
         /// </summary>
-        private int option;
+        private int option = 1;
 
         /// <summary>
         /// Output buffer shared by ReadBadge (case 4) and ReadCodeLine (case 5). Each call writes
@@ -88,8 +88,7 @@ namespace LSTester
                     }
                     break;
                 case 2:
-                    // Close is passed 0 rather than Hwnd.
-                    code = device.Close(0, ExecutionMode.ExecutionModeSynchronous);
+                    code = device.Close(Hwnd, ExecutionMode.ExecutionModeSynchronous);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
