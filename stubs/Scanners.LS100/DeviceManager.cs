@@ -1,8 +1,12 @@
 // Stand-in for the LS100 scanner and its API library (the device can't be had here). The scanner
-// "attached" is a feeder folder named by the environment variable LS100_FEEDER. Every call runs
-// synchronously, whatever its ExecutionMode.
+// "attached" is a feeder folder named by the environment variable LS100_FEEDER: a document NAME
+// is NAME.txt (its code line) with NAME-front.png and NAME-back.png, and badge.txt is the track
+// of a badge held at the badge reader. Every call runs synchronously, whatever its ExecutionMode.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text;
 
 namespace Scanners.LS100
 {
@@ -11,6 +15,8 @@ namespace Scanners.LS100
         /// <summary>Handle of the open connection; 0 while none is open.</summary>
         private short connection;
         private string feeder;
+        /// <summary>Names of the documents fed since Open, in the order they were fed.</summary>
+        private readonly List<string> fed = new List<string>();
 
         public ReplyCode Open(int parentWindow, int reserved, ExecutionMode mode, ref short hConnect)
         {
@@ -20,6 +26,7 @@ namespace Scanners.LS100
             if (connection != 0)
                 return ReplyCode.ReplyAlreadyOpen;
             feeder = folder;
+            fed.Clear();
             connection = 1;
             hConnect = connection;
             return ReplyCode.ReplyOK;
@@ -40,7 +47,16 @@ namespace Scanners.LS100
         {
             if (!IsOpen(hConnect))
                 return ReplyCode.ReplyInvalidHandle;
-            throw new NotImplementedException();
+            string next = Directory.GetFiles(feeder, "*.txt")
+                .Select(Path.GetFileNameWithoutExtension)
+                .Where(name => name != "badge" && !fed.Contains(name))
+                .OrderBy(name => name, StringComparer.Ordinal)
+                .FirstOrDefault();
+            if (next == null)
+                return ReplyCode.ReplyFeederEmpty;
+            fed.Add(next);
+            documentNumber = (uint)fed.Count;
+            return ReplyCode.ReplyOK;
         }
 
         public ReplyCode ReadBadge(short hConnect, ExecutionMode mode, FormatBadge format,
@@ -48,7 +64,11 @@ namespace Scanners.LS100
         {
             if (!IsOpen(hConnect))
                 return ReplyCode.ReplyInvalidHandle;
-            throw new NotImplementedException();
+            string path = Path.Combine(feeder, "badge.txt");
+            if (!File.Exists(path))
+                return ReplyCode.ReplyTimeout;
+            length = (short)CopyLine(path, badge, maxLength);
+            return ReplyCode.ReplyOK;
         }
 
         public ReplyCode ReadCodeLine(short hConnect, ExecutionMode mode, byte[] codeLine,
@@ -56,7 +76,10 @@ namespace Scanners.LS100
         {
             if (!IsOpen(hConnect))
                 return ReplyCode.ReplyInvalidHandle;
-            throw new NotImplementedException();
+            if (fed.Count == 0)
+                return ReplyCode.ReplyNoDocument;
+            length = CopyLine(Path.Combine(feeder, fed[fed.Count - 1] + ".txt"), codeLine, codeLine.Length);
+            return ReplyCode.ReplyOK;
         }
 
         public ReplyCode ReadImage(short hConnect, ExecutionMode mode, ClearBlackOption clearBlack,
@@ -93,6 +116,18 @@ namespace Scanners.LS100
         private bool IsOpen(short hConnect)
         {
             return connection != 0 && hConnect == connection;
+        }
+
+        /// <summary>
+        /// Copies the file's text, less its line end, as ASCII into the buffer, at most room
+        /// bytes, and returns the count copied.
+        /// </summary>
+        private static int CopyLine(string path, byte[] buffer, int room)
+        {
+            byte[] text = Encoding.ASCII.GetBytes(File.ReadAllText(path).TrimEnd('\r', '\n'));
+            int count = Math.Min(text.Length, room);
+            Array.Copy(text, buffer, count);
+            return count;
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +39,15 @@ namespace LSTester.Tests
             return form.Controls.Find("labelMessage", true)[0].Text;
         }
 
+        /// <summary>The bytes that the last ReadCodeLine left in FormMain's buffer.</summary>
+        private string CodeLineRead()
+        {
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            var buffer = (byte[])typeof(FormMain).GetField("strCode", field).GetValue(form);
+            var length = (int)typeof(FormMain).GetField("intLength", field).GetValue(form);
+            return Encoding.ASCII.GetString(buffer, 0, length);
+        }
+
         [Fact]
         public void ExecuteRightAfterStartOpens()
         {
@@ -57,6 +68,37 @@ namespace LSTester.Tests
         {
             Environment.SetEnvironmentVariable("LS100_FEEDER", Path.Combine(SampleFeeder, "missing"));
             Assert.Equal("ReplyNotFound", Execute("radioButtonOpen"));
+        }
+
+        [Fact]
+        public void DocHandleFeedsEachDocumentThenFeederIsEmpty()
+        {
+            Assert.Equal("OK", Execute("radioButtonOpen"));
+            foreach (string name in new[] { "doc1", "doc2" })
+            {
+                Assert.Equal("OK", Execute("radioButtonDocHandle"));
+                Assert.Equal("OK", Execute("radioButtonCodeLine"));
+                Assert.Equal(File.ReadAllLines(Path.Combine(SampleFeeder, name + ".txt"))[0], CodeLineRead());
+            }
+            Assert.Equal("ReplyFeederEmpty", Execute("radioButtonDocHandle"));
+        }
+
+        [Fact]
+        public void ReadBadgeReadsTheBadgeHeldAtTheReader()
+        {
+            Assert.Equal("OK", Execute("radioButtonOpen"));
+            Assert.Equal("OK", Execute("radioButtonReadCode"));
+        }
+
+        [Fact]
+        public void ReadsWithoutDocumentOrBadgeAnswerTheirReplies()
+        {
+            string empty = Path.Combine(Path.GetTempPath(), "ls100-empty-feeder");
+            Directory.CreateDirectory(empty);
+            Environment.SetEnvironmentVariable("LS100_FEEDER", empty);
+            Assert.Equal("OK", Execute("radioButtonOpen"));
+            Assert.Equal("ReplyNoDocument", Execute("radioButtonCodeLine"));
+            Assert.Equal("ReplyTimeout", Execute("radioButtonReadCode"));
         }
     }
 }
