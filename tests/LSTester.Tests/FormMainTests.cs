@@ -100,5 +100,20 @@ namespace LSTester.Tests
             Assert.Equal("ReplyNoDocument", Execute("radioButtonCodeLine"));
             Assert.Equal("ReplyTimeout", Execute("radioButtonReadCode"));
         }
+
+        [Fact]
+        public void ImageJobsReadConvertSaveAndFreeTheFrontImage()
+        {
+            File.Delete("prueba.tif");
+            Assert.Equal("OK", Execute("radioButtonOpen"));
+            Assert.Equal("OK", Execute("radioButtonDocHandle"));
+            foreach (string job in new[] { "radioButtonReadImage", "radioButtonConvertImage", "radioButtonSaveTiff", "radioButtonFreeImage" })
+            {
+                Assert.Equal("OK", Execute(job));
+            }
+            string header = Encoding.ASCII.GetString(File.ReadAllBytes("prueba.tif"), 0, 4);
+            Assert.Contains(header, new[] { "II*\0", "MM\0*" });
+            Assert.Equal("ReplyInvalidImage", Execute("radioButtonFreeImage"));
+        }
     }
 }
