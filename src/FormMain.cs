@@ -25,8 +25,8 @@ namespace LSTester
         /// </summary>
         private short length = 255;
         /// <summary>
-        /// Passed by ref to ReadCodeLine, so its value after one call is the value the next call
-        /// receives.
+        /// Passed by ref to ReadCodeLine: the room it may fill in strCode, then the length it read.
+        /// Case 5 sets it back to 128 before each call, so one read's length doesn't cut the next.
         /// </summary>
         private int intLength = 128;
         private string strReserved1 =  "";
@@ -133,6 +133,7 @@ namespace LSTester
                     }
                     break;
                 case 5:
+                    intLength = 128;
                     code = device.ReadCodeLine(Hwnd, ExecutionMode.ExecutionModeBlock, strCode, ref intLength, strReserved1, ref intReserved2);
                     if (code != ReplyCode.ReplyOK)
                     {

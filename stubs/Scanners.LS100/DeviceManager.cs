@@ -93,7 +93,7 @@ namespace Scanners.LS100
                 return ReplyCode.ReplyInvalidHandle;
             if (fed.Count == 0)
                 return ReplyCode.ReplyNoDocument;
-            length = CopyLine(Path.Combine(feeder, fed[fed.Count - 1] + ".txt"), codeLine, codeLine.Length);
+            length = CopyLine(Path.Combine(feeder, fed[fed.Count - 1] + ".txt"), codeLine, length);
             return ReplyCode.ReplyOK;
         }
 
