@@ -44,12 +44,13 @@ namespace LSTester
 
         /// <summary>
         /// Image handles filled by ReadImage (case 6). ConvertImageToBWEx, SaveTIFF and FreeImage
-        /// all use frontImage, so ReadImage has to run before options 7 to 9.
+        /// all use frontImage, so ReadImage has to run before options 7 to 9. 0 holds no image.
         /// </summary>
         private int frontImage;
         private int backImage;
         /// <summary>
-        /// Receives the converted image from case 7. No option here saves or frees it.
+        /// Receives the converted image from case 7. No option here saves it; case 7 frees the
+        /// earlier one before each conversion.
         /// </summary>
         private int bwImage;
 
@@ -145,8 +146,11 @@ namespace LSTester
                     }
                     break;
                 case 6:
-                    // Overwrites frontImage and backImage. Handles from an earlier read are no
-                    // longer referenced here.
+                    // Frees the images of an earlier read before frontImage and backImage are
+                    // overwritten.
+                    device.FreeImage(0, frontImage);
+                    device.FreeImage(0, backImage);
+                    frontImage = backImage = 0;
                     code = device.ReadImage(Hwnd, ExecutionMode.ExecutionModeBlock, ClearBlackOption.ClearBlack, SideImageOption.SideImageBoth, lonReserved1, ref frontImage, ref backImage, intReserved1, intReserved2);
                     if (code != ReplyCode.ReplyOK)
                     {
@@ -159,7 +163,9 @@ namespace LSTester
                     break;
                 case 7:
                     // Converts the front image only. The result goes into bwImage, and frontImage
-                    // is left in place.
+                    // is left in place. The earlier conversion's image is freed first.
+                    device.FreeImage(0, bwImage);
+                    bwImage = 0;
                     code = device.ConvertImageToBWEx(Hwnd, ExecutionMode.ExecutionModeBlock, ConvertionAlgorithm.ConvertionAlgorithmJanniIrregular, frontImage, ref bwImage, 200, 0);
                     if (code != ReplyCode.ReplyOK)
                     {
@@ -184,7 +190,7 @@ namespace LSTester
                     }
                     break;
                 case 9:
-                    // Frees frontImage, but the field keeps the same number afterward.
+                    // Frees frontImage; once freed, the field holds no image.
                     code = device.FreeImage(0, frontImage);
                     if (code != ReplyCode.ReplyOK)
                     {
@@ -193,6 +199,7 @@ namespace LSTester
                     else
                     {
                         labelMessage.Text = "OK";
+                        frontImage = 0;
                     }
                     break;
             }
