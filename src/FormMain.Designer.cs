@@ -35,7 +35,7 @@ namespace LSTester
             this.radioButtonConvertImage = new System.Windows.Forms.RadioButton();
             this.radioButtonReadImage = new System.Windows.Forms.RadioButton();
             this.radioButtonCodeLine = new System.Windows.Forms.RadioButton();
-            this.radioButtonReadCode = new System.Windows.Forms.RadioButton();
+            this.radioButtonReadBadge = new System.Windows.Forms.RadioButton();
             this.radioButtonDocHandle = new System.Windows.Forms.RadioButton();
             this.radioButtonClose = new System.Windows.Forms.RadioButton();
             this.radioButtonOpen = new System.Windows.Forms.RadioButton();
@@ -60,7 +60,7 @@ namespace LSTester
             this.groupBoxOptions.Controls.Add(this.radioButtonConvertImage);
             this.groupBoxOptions.Controls.Add(this.radioButtonReadImage);
             this.groupBoxOptions.Controls.Add(this.radioButtonCodeLine);
-            this.groupBoxOptions.Controls.Add(this.radioButtonReadCode);
+            this.groupBoxOptions.Controls.Add(this.radioButtonReadBadge);
             this.groupBoxOptions.Controls.Add(this.radioButtonDocHandle);
             this.groupBoxOptions.Controls.Add(this.radioButtonClose);
             this.groupBoxOptions.Controls.Add(this.radioButtonOpen);
@@ -113,7 +113,7 @@ namespace LSTester
             this.radioButtonReadImage.TabIndex = 5;
             this.radioButtonReadImage.Text = "ReadImage";
             this.radioButtonReadImage.UseVisualStyleBackColor = true;
-            this.radioButtonReadImage.CheckedChanged += new System.EventHandler(this.radioButtonImage_CheckedChanged);
+            this.radioButtonReadImage.CheckedChanged += new System.EventHandler(this.radioButtonReadImage_CheckedChanged);
             // 
             // radioButtonCodeLine
             // 
@@ -126,16 +126,16 @@ namespace LSTester
             this.radioButtonCodeLine.UseVisualStyleBackColor = true;
             this.radioButtonCodeLine.CheckedChanged += new System.EventHandler(this.radioButtonCodeLine_CheckedChanged);
             // 
-            // radioButtonReadCode
+            // radioButtonReadBadge
             // 
-            this.radioButtonReadCode.AutoSize = true;
-            this.radioButtonReadCode.Location = new System.Drawing.Point(23, 193);
-            this.radioButtonReadCode.Name = "radioButtonReadCode";
-            this.radioButtonReadCode.Size = new System.Drawing.Size(156, 29);
-            this.radioButtonReadCode.TabIndex = 3;
-            this.radioButtonReadCode.Text = "ReadBadge";
-            this.radioButtonReadCode.UseVisualStyleBackColor = true;
-            this.radioButtonReadCode.CheckedChanged += new System.EventHandler(this.radioButtonReadCode_CheckedChanged);
+            this.radioButtonReadBadge.AutoSize = true;
+            this.radioButtonReadBadge.Location = new System.Drawing.Point(23, 193);
+            this.radioButtonReadBadge.Name = "radioButtonReadBadge";
+            this.radioButtonReadBadge.Size = new System.Drawing.Size(156, 29);
+            this.radioButtonReadBadge.TabIndex = 3;
+            this.radioButtonReadBadge.Text = "ReadBadge";
+            this.radioButtonReadBadge.UseVisualStyleBackColor = true;
+            this.radioButtonReadBadge.CheckedChanged += new System.EventHandler(this.radioButtonReadBadge_CheckedChanged);
             // 
             // radioButtonDocHandle
             // 
@@ -210,7 +210,7 @@ namespace LSTester
         private System.Windows.Forms.RadioButton radioButtonOpen;
         private System.Windows.Forms.Label labelMessage;
         private System.Windows.Forms.RadioButton radioButtonDocHandle;
-        private System.Windows.Forms.RadioButton radioButtonReadCode;
+        private System.Windows.Forms.RadioButton radioButtonReadBadge;
         private System.Windows.Forms.RadioButton radioButtonCodeLine;
         private System.Windows.Forms.RadioButton radioButtonReadImage;
         private System.Windows.Forms.RadioButton radioButtonConvertImage;

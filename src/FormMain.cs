@@ -239,9 +239,9 @@ namespace LSTester
             }
         }
 
-        private void radioButtonReadCode_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonReadBadge_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioButtonReadCode.Checked)
+            if (radioButtonReadBadge.Checked)
             {
                 option = 4;
             }
@@ -255,7 +255,7 @@ namespace LSTester
             }
         }
 
-        private void radioButtonImage_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonReadImage_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButtonReadImage.Checked)
             {

@@ -87,7 +87,7 @@ namespace LSTester.Tests
         public void ReadBadgeReadsTheBadgeHeldAtTheReader()
         {
             Assert.Equal("OK", Execute("radioButtonOpen"));
-            Assert.Equal("OK", Execute("radioButtonReadCode"));
+            Assert.Equal("OK", Execute("radioButtonReadBadge"));
         }
 
         [Fact]
@@ -98,7 +98,7 @@ namespace LSTester.Tests
             Environment.SetEnvironmentVariable("LS100_FEEDER", empty);
             Assert.Equal("OK", Execute("radioButtonOpen"));
             Assert.Equal("ReplyNoDocument", Execute("radioButtonCodeLine"));
-            Assert.Equal("ReplyTimeout", Execute("radioButtonReadCode"));
+            Assert.Equal("ReplyTimeout", Execute("radioButtonReadBadge"));
         }
 
         [Fact]
