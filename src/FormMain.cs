@@ -35,7 +35,7 @@ namespace LSTester
         /// Filled by Open through ref. DocHandle, the reads, the conversion and SaveTIFF all pass
         /// it, so Open has to succeed first.
         /// </summary>
-        private short Hwnd;
+        private short hConnect;
         private Scanners.LS100.DeviceManager device;
         private Scanners.LS100.ReplyCode code;
 
@@ -77,8 +77,8 @@ namespace LSTester
             switch (option)
             {
                 case 1: 
-                    // Open runs synchronously and stores the device handle in Hwnd.
-                    code = device.Open(0, 0, ExecutionMode.ExecutionModeSynchronous, ref Hwnd);
+                    // Open runs synchronously and stores the device handle in hConnect.
+                    code = device.Open(0, 0, ExecutionMode.ExecutionModeSynchronous, ref hConnect);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
@@ -89,7 +89,7 @@ namespace LSTester
                     }
                     break;
                 case 2:
-                    code = device.Close(Hwnd, ExecutionMode.ExecutionModeSynchronous);
+                    code = device.Close(hConnect, ExecutionMode.ExecutionModeSynchronous);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
@@ -100,7 +100,7 @@ namespace LSTester
                     }
                     break;
                 case 3:
-                    code = device.DocHandle(Hwnd, 
+                    code = device.DocHandle(hConnect, 
                          ExecutionMode.ExecutionModeBlock,
                          FrontStampOption.FrontStampNoPrint,
                          PrintValidateOption.PrintValidateNone,
@@ -123,7 +123,7 @@ namespace LSTester
                     }
                     break;
                 case 4:
-                    code = device.ReadBadge(Hwnd, ExecutionMode.ExecutionModeBlock, FormatBadge.FormatBMP, 255, strCode, ref length, 5000);
+                    code = device.ReadBadge(hConnect, ExecutionMode.ExecutionModeBlock, FormatBadge.FormatBMP, 255, strCode, ref length, 5000);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
@@ -135,7 +135,7 @@ namespace LSTester
                     break;
                 case 5:
                     intLength = 128;
-                    code = device.ReadCodeLine(Hwnd, ExecutionMode.ExecutionModeBlock, strCode, ref intLength, strReserved1, ref intReserved2);
+                    code = device.ReadCodeLine(hConnect, ExecutionMode.ExecutionModeBlock, strCode, ref intLength, strReserved1, ref intReserved2);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
@@ -151,7 +151,7 @@ namespace LSTester
                     device.FreeImage(0, frontImage);
                     device.FreeImage(0, backImage);
                     frontImage = backImage = 0;
-                    code = device.ReadImage(Hwnd, ExecutionMode.ExecutionModeBlock, ClearBlackOption.ClearBlack, SideImageOption.SideImageBoth, lonReserved1, ref frontImage, ref backImage, intReserved1, intReserved2);
+                    code = device.ReadImage(hConnect, ExecutionMode.ExecutionModeBlock, ClearBlackOption.ClearBlack, SideImageOption.SideImageBoth, lonReserved1, ref frontImage, ref backImage, intReserved1, intReserved2);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
@@ -166,7 +166,7 @@ namespace LSTester
                     // is left in place. The earlier conversion's image is freed first.
                     device.FreeImage(0, bwImage);
                     bwImage = 0;
-                    code = device.ConvertImageToBWEx(Hwnd, ExecutionMode.ExecutionModeBlock, ConvertionAlgorithm.ConvertionAlgorithmJanniIrregular, frontImage, ref bwImage, 200, 0);
+                    code = device.ConvertImageToBWEx(hConnect, ExecutionMode.ExecutionModeBlock, ConvertionAlgorithm.ConvertionAlgorithmJanniIrregular, frontImage, ref bwImage, 200, 0);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
@@ -179,7 +179,7 @@ namespace LSTester
                 case 8:
                     // Saves frontImage to "prueba.tif", a relative path, so the file lands in the
                     // process's current directory.
-                    code = device.SaveTIFF(Hwnd, ExecutionMode.ExecutionModeBlock, frontImage, "prueba.tif", FileType.FileTypeTIFFCCITTFax4, 0, 1);
+                    code = device.SaveTIFF(hConnect, ExecutionMode.ExecutionModeBlock, frontImage, "prueba.tif", FileType.FileTypeTIFFCCITTFax4, 0, 1);
                     if (code != ReplyCode.ReplyOK)
                     {
                         labelMessage.Text = code.ToString();
