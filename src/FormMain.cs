@@ -36,8 +36,8 @@ namespace LSTester
         /// it, so Open has to succeed first.
         /// </summary>
         private short hConnect;
-        private Scanners.LS100.DeviceManager device;
-        private Scanners.LS100.ReplyCode code;
+        private DeviceManager device;
+        private ReplyCode code;
 
         private int intReserved1;
         private int intReserved2;
